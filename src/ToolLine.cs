@@ -1,0 +1,71 @@
+using System.Drawing;
+
+namespace Boolean_Prototype
+{
+    class ToolLine
+    {
+        BoolNode selectedNode;
+        bool isPositive;
+
+        /// <summary>
+        /// Remembers the last node under the press as the source of the link, along with whether
+        /// the link activates or inhibits.
+        /// </summary>
+        public void MouseDown(Point e, DrawArea drawArea1, TempLine line, bool isPos) //creates a new line
+        {
+            foreach (BoolNode node in drawArea1.boolNodesList) // the first node is created
+            {
+                if (node.isInside(new Point(e.X, e.Y)))
+                {
+                    selectedNode = node;
+                    line.startLine(new Point(e.X, e.Y), isPos, node);
+                    isPositive = isPos;
+                }
+            }
+
+            drawArea1.Refresh();
+        }
+
+        public void MouseMove(Point e, DrawArea drawArea1, TempLine line) //moves the line
+        {
+
+            // The end of the pending line follows the mouse until the button is released.
+            line.moveEnd(new Point(e.X, e.Y)); //the no has been released, so the end of the line moves with the mouse
+            drawArea1.Refresh();
+
+        }
+
+        /// <summary>
+        /// Links the source node to every node under the release point that does not already have
+        /// it as an input. Output and input are added as a pair so both ends agree, and state is
+        /// saved after each link.
+        /// </summary>
+        public void MouseUp(Point e, DrawArea drawArea1, TempLine line) //finishes the line 
+        {
+            foreach (BoolNode node in drawArea1.boolNodesList)
+            {
+                // The inputExists check prevents a duplicate link from the same source to this
+                // node.
+                if (node.isInside(new Point(e.X, e.Y)) && !node.inputExists(selectedNode))
+                {
+                    if(isPositive)
+                    {
+                        selectedNode.AddPosOutput(node);
+                        node.AddPosInput(selectedNode);
+                        drawArea1.SaveState();
+                    }
+                    else 
+                    {
+                        selectedNode.AddNegOutput(node);
+                        node.AddNegInput(selectedNode);
+                        drawArea1.SaveState();                    
+                    }
+
+                }
+            }
+            // The pending line is cleared whether or not a link was made.
+            line.resetTempLine();
+            drawArea1.Refresh();
+        }
+    }
+}
