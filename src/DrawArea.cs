@@ -211,6 +211,7 @@ namespace Boolean_Prototype
         {
             //transpose mouselocation according to screen
             System.Drawing.Point p = BackTrackMouse(new System.Drawing.Point(eM.X, eM.Y));
+            lastPoint = p;
             //only for Left CLICK    
             if (eM.Button == MouseButtons.Left)
             {
@@ -257,6 +258,7 @@ namespace Boolean_Prototype
                 // repaints without forcing a synchronous refresh.
                 if (z.X != lastPoint.X) { panX += (z.X - lastPoint.X); }
                 if (z.Y != lastPoint.Y) { panY += (z.Y - lastPoint.Y); }
+                lastPoint = BackTrackMouse(eM.Location);
                 this.Invalidate();
             }
             //transpose mouselocation according to screen

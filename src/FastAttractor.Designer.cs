@@ -21,6 +21,7 @@ namespace Boolean_Prototype
             // 
             // fastGrid
             // 
+            this.fastGrid.AllowUserToAddRows = false;
             this.fastGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.fastGrid.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.fastGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;

@@ -149,10 +149,12 @@ namespace Boolean_Prototype
                     // rather than the score.
                     if (!BNodesList[index].Default)
                     {
-                        // The row is taken from the high-order bits of i, dropping the low (index2
-                        // - inputs) bits. For 4 nodes, 2 inputs and i = 13 (1101), correctI = 13 /
-                        // 4 = 3.
-                        correctI = i / ((int)Math.Pow(2, (index2 - BNodesList[index].getNumInputs())));
+                        // The row is read from the node's own input values, in FormulaControl's
+                        // column order: positive inputs, then negative, the first column as the
+                        // most significant bit. Inputs B (+) = 1 and C (-) = 0 give row 2 (10).
+                        correctI = 0;
+                        foreach (BoolNode input in BNodesList[index].getPosInputs().Concat(BNodesList[index].getNegInputs()))
+                            correctI = correctI * 2 + (target[BNodesList.IndexOf(input)] - '0');
                         Console.WriteLine("rows:" + Math.Pow(2, index2) + "columns " + index2 + "correctI: " + correctI);
                         Console.WriteLine("row_number number:" + i);
                         Console.WriteLine("formula:");

@@ -210,8 +210,8 @@ namespace Boolean_Prototype
 
 
 			// The 43 and 22 pixels leave room for the row headers and the column header around the
-			// cells.
-			formulaGrid.Width = formulaGrid.Columns.GetColumnsWidth(DataGridViewElementStates.Visible) + 43;
+			// cells. The widths are summed here, as Mono's GetColumnsWidth always returns 0.
+			formulaGrid.Width = formulaGrid.Columns.Cast<DataGridViewColumn>().Sum(column => column.Width) + 43;
 			formulaGrid.Height = formulaGrid.Rows.GetRowsHeight(DataGridViewElementStates.Visible) + 22;
 
 			
