@@ -12,9 +12,8 @@ namespace Boolean_Prototype.Tests
             return Window.Field<DataGridView>(new FastAttractor(w.DrawArea), "fastGrid");
         }
 
-        static string[] Rows(Window w)
+        static string[] Rows(DataGridView grid)
         {
-            DataGridView grid = OpenTable(w);
             return grid.Rows.Cast<DataGridViewRow>().Select(row => string.Concat(row.Cells.Cast<DataGridViewCell>().Select(cell => cell.Value))).ToArray();
         }
 
@@ -30,8 +29,9 @@ namespace Boolean_Prototype.Tests
             w.Link("negLineToolStripButton", b, a);
             w.Link("posLineToolStripButton", a, b);
 
-            Assert.Equal(new[] { "00", "01", "11" }, Rows(w));
-            Assert.Equal(new[] { "A", "B" }, OpenTable(w).Columns.Cast<DataGridViewColumn>().Select(col => col.HeaderText));
+            DataGridView grid = OpenTable(w);
+            Assert.Equal(new[] { "00", "01", "11" }, Rows(grid));
+            Assert.Equal(new[] { "A", "B" }, grid.Columns.Cast<DataGridViewColumn>().Select(col => col.HeaderText));
         }
 
         [Fact]
@@ -45,7 +45,7 @@ namespace Boolean_Prototype.Tests
             a.Default = false;
             a.setFormula(new[] { "1", "0" });
 
-            Assert.Equal(new[] { "01" }, Rows(w));
+            Assert.Equal(new[] { "01" }, Rows(OpenTable(w)));
         }
 
         [Fact]
@@ -61,7 +61,7 @@ namespace Boolean_Prototype.Tests
             a.Default = false;
             a.setFormula(new[] { "0", "0", "1", "0" });
 
-            Assert.Equal(new[] { "000", "010", "011", "101" }, Rows(w));
+            Assert.Equal(new[] { "000", "010", "011", "101" }, Rows(OpenTable(w)));
         }
     }
 }
