@@ -38,7 +38,7 @@ namespace Boolean_Prototype
         /// <summary>
         /// Links the source node to every node under the release point that does not already have
         /// it as an input. Output and input are added as a pair so both ends agree, and state is
-        /// saved after each link.
+        /// saved before each link so undo removes it.
         /// </summary>
         public void MouseUp(Point e, DrawArea drawArea1, TempLine line) //finishes the line 
         {
@@ -50,15 +50,15 @@ namespace Boolean_Prototype
                 {
                     if(isPositive)
                     {
+                        drawArea1.SaveState();
                         selectedNode.AddPosOutput(node);
                         node.AddPosInput(selectedNode);
-                        drawArea1.SaveState();
                     }
                     else 
                     {
+                        drawArea1.SaveState();
                         selectedNode.AddNegOutput(node);
                         node.AddNegInput(selectedNode);
-                        drawArea1.SaveState();                    
                     }
 
                 }

@@ -91,6 +91,34 @@ namespace Boolean_Prototype.Tests
         }
 
         [Fact]
+        public void UndoRemovesOnlyTheLastLinkAndRedoBringsItBack()
+        {
+            Window w = new Window();
+            BoolNode a = w.AddNode(50, 50);
+            BoolNode b = w.AddNode(250, 50);
+            w.Link("posLineToolStripButton", a, b);
+            w.Link("negLineToolStripButton", b, a);
+
+            w.Click("undoToolStripMenuItem");
+            a = w.DrawArea.getBNL()[0];
+            b = w.DrawArea.getBNL()[1];
+            Assert.Equal(new[] { a }, b.getPosInputs());
+            Assert.Empty(a.getNegInputs());
+            Assert.Empty(b.getNegOutputs());
+
+            w.Click("undoToolStripMenuItem");
+            Assert.Equal(2, w.DrawArea.getBNL().Count);
+            Assert.Empty(w.DrawArea.getBNL()[1].getPosInputs());
+            Assert.Empty(w.DrawArea.getBNL()[0].getPosOutputs());
+
+            w.Click("redoToolStripMenuItem");
+            a = w.DrawArea.getBNL()[0];
+            b = w.DrawArea.getBNL()[1];
+            Assert.Equal(new[] { a }, b.getPosInputs());
+            Assert.Equal(new[] { b }, a.getPosOutputs());
+        }
+
+        [Fact]
         public void NetworkGridCountsNodes()
         {
             Window w = new Window();
