@@ -132,8 +132,9 @@ namespace Boolean_Prototype
             {
                 System.IO.Stream stream = new System.IO.MemoryStream();
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                // Unlike undo, nothing is pushed onto the undo stack here, so redo cannot itself
-                // be undone.
+                // As undo does for redo, the current state goes onto the undo stack first, so
+                // the redone change can be undone again.
+                SaveState();
                 stream = (System.IO.Stream)redoStack.Pop();
                 stream.Seek(0, System.IO.SeekOrigin.Begin);
                 setBNL((List<BoolNode>)bf.Deserialize(stream));

@@ -88,6 +88,10 @@ namespace Boolean_Prototype.Tests
 
             w.Click("redoToolStripMenuItem");
             Assert.Single(w.DrawArea.getBNL());
+
+            w.Click("undoToolStripMenuItem");
+            Assert.Equal(2, w.DrawArea.getBNL().Count);
+            Assert.Same(w.DrawArea.getBNL()[0], w.DrawArea.getBNL()[1].getPosInputs()[0]);
         }
 
         [Fact]
