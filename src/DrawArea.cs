@@ -118,8 +118,7 @@ namespace Boolean_Prototype
                 // to the start because serialization left its position at the end.
                 stream = (System.IO.Stream)undoStack.Pop();
                 stream.Seek(0, System.IO.SeekOrigin.Begin);
-                // Replaces the list reference outright, so anything still holding the previous
-                // list or the selected node refers to objects no longer drawn.
+                // Replaces the list reference outright; setBNL points the selection at the new list.
                 setBNL((List<BoolNode>)bf.Deserialize(stream));
                 Refresh();
                 stream.Close();
@@ -146,6 +145,8 @@ namespace Boolean_Prototype
         public void setBNL(List<BoolNode> bnl)
         {
             boolNodesList = bnl;
+            // the node saved as selected, so delete and unselect act on the node that is drawn
+            selected = bnl.Find(bn => bn.Selected);
         }
         //gets current BNlist
         public List<BoolNode> getBNL()

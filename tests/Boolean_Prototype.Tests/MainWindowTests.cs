@@ -120,6 +120,10 @@ namespace Boolean_Prototype.Tests
             b = w.DrawArea.getBNL()[1];
             Assert.Equal(new[] { a }, b.getPosInputs());
             Assert.Equal(new[] { b }, a.getPosOutputs());
+
+            w.Click("deleteToolStripMenuItem");
+            Assert.Equal(new[] { a }, w.DrawArea.getBNL());
+            Assert.Empty(a.getPosOutputs());
         }
 
         [Fact]
