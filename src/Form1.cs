@@ -129,7 +129,6 @@ namespace Boolean_Prototype
                 drawArea1.Document = (Document)new BinaryFormatter().Deserialize(stream);
             }
             drawArea1.Document.saved(filename);
-            drawArea1.unselect();
             drawArea1.setBNL(drawArea1.Document.getBNL());
             drawArea1.Refresh();
             updateGrids();
