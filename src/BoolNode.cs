@@ -292,14 +292,13 @@ namespace Boolean_Prototype
             }
 
             int letter = 0;
-            int counter = 1;
             Console.WriteLine("given " + boolID);
-            // Each '1' adds the next power of two, whatever its position, so the result depends
-            // only on how many '1's there are. For example, "N1010" gives 1+2=3.
+            // The pattern is read as a binary number, the first character as the most significant
+            // bit, as FormulaControl numbers its rows. For example, "1010" gives 8+2=10.
             foreach (char posi in boolID.ToCharArray()) {
+                letter = letter * 2;
                 if (posi.ToString() == "1") {
-                    letter = letter + counter;
-                    counter *= 2;
+                    letter = letter + 1;
                 }
             }
 
@@ -436,16 +435,19 @@ namespace Boolean_Prototype
 		}
 
         /// <summary>
-        /// These index overloads also change the neighbour, but they do not decrement num_inputs.
+        /// These index overloads also change the neighbour, and num_inputs on whichever end loses
+        /// an input.
         /// </summary>
         public void removeNegInput(int index){
             negInputs[index].negOutputs.Remove(this);
             negInputs.RemoveAt(index);
+            num_inputs--;
         }
 
         public void removePosInput(int index){
             posInputs[index].posOutputs.Remove(this);
             posInputs.RemoveAt(index);
+            num_inputs--;
         }
 
         public int getNumInputs()
@@ -459,11 +461,13 @@ namespace Boolean_Prototype
 
         public void removeNegOutput(int index){
             negOutputs[index].negInputs.Remove(this);
+            negOutputs[index].num_inputs--;
             negOutputs.RemoveAt(index);
         }
 
         public void removePosOutput(int index){
             posOutputs[index].posInputs.Remove(this);
+            posOutputs[index].num_inputs--;
             posOutputs.RemoveAt(index);
         }
 
@@ -550,8 +554,8 @@ namespace Boolean_Prototype
 
         public int CompareTo(object obj) {
             BoolNode ab = (BoolNode)obj;
-            // Compares uids as text, so uid 10 sorts before uid 9.
-            return this.uid.ToString().CompareTo(ab.uid.ToString());
+            // Compares uids as numbers, so uid 9 sorts before uid 10.
+            return this.uid.CompareTo(ab.uid);
         }
 
         /// <summary>

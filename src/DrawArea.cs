@@ -94,6 +94,8 @@ namespace Boolean_Prototype
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             bf.Serialize(stream, getBNL());
             undoStack.Push(stream);
+            // A new change makes the undone states stale, so they can no longer be redone.
+            redoStack.Clear();
         }
 
         public void SaveRedo()
@@ -132,8 +134,9 @@ namespace Boolean_Prototype
                 System.IO.Stream stream = new System.IO.MemoryStream();
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 // As undo does for redo, the current state goes onto the undo stack first, so
-                // the redone change can be undone again.
-                SaveState();
+                // the redone change can be undone again. SaveState would empty the redo stack.
+                bf.Serialize(stream, getBNL());
+                undoStack.Push(stream);
                 stream = (System.IO.Stream)redoStack.Pop();
                 stream.Seek(0, System.IO.SeekOrigin.Begin);
                 setBNL((List<BoolNode>)bf.Deserialize(stream));
@@ -147,6 +150,8 @@ namespace Boolean_Prototype
             boolNodesList = bnl;
             // the node saved as selected, so delete and unselect act on the node that is drawn
             selected = bnl.Find(bn => bn.Selected);
+            // undo and redo change the node count too, which deleteNode keeps in step
+            Document.update(this);
         }
         //gets current BNlist
         public List<BoolNode> getBNL()
@@ -244,7 +249,7 @@ namespace Boolean_Prototype
             //only for Right CLICK    
             else if (eM.Button == MouseButtons.Right)
             {
-                RightClickMenu(p);
+                RightClickMenu(p, eM.Location);
             }
 
         }
@@ -404,10 +409,11 @@ namespace Boolean_Prototype
             }//end if
         }//end func
 
-        private void RightClickMenu(Point e)
+        private void RightClickMenu(Point e, Point shown)
         {
             // Every node under the pointer is selected in turn and the menu is shown for each;
-            // with overlapping nodes the last one in the list ends up selected.
+            // with overlapping nodes the last one in the list ends up selected. e is the click in
+            // diagram coordinates, shown the same click in client coordinates.
             foreach (BoolNode bn in boolNodesList)
             {
                 if (bn.isInside(new Point(e.X, e.Y)))
@@ -417,7 +423,7 @@ namespace Boolean_Prototype
                     selected = bn;
                     rightclicked = bn;
                     Refresh();
-                    contextMenuStrip1.Show(this, e.X, e.Y);
+                    contextMenuStrip1.Show(this, shown);
                 }
             }//end for
         }
@@ -448,6 +454,8 @@ namespace Boolean_Prototype
             }//end if
 
             bm.Save(filename, System.Drawing.Imaging.ImageFormat.Png);
+            g.Dispose();
+            bm.Dispose();
         }
 
         private void contextMenuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

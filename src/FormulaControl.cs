@@ -52,12 +52,12 @@ namespace Boolean_Prototype
 		}
 
 		/// <summary>
-		/// Row i of the grid becomes entry i of the formula array, and the last grid row is left
-		/// out of the loop.
+		/// Row i of the grid becomes entry i of the formula array, and the last grid row, the
+		/// grid's row for new entries, is left out of both.
 		/// </summary>
 		private void save() {
 			//make a string array
-			string[] newformula = new string[formulaGrid.Rows.Count];
+			string[] newformula = new string[formulaGrid.Rows.Count - 1];
 			string formulaBit;
 			//for each row
 			for (int row = 0; row < formulaGrid.Rows.Count - 1; row++) {

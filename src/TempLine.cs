@@ -84,8 +84,10 @@ namespace Boolean_Prototype
                     g.DrawLine(p2, middlePoint, endPoint);
 
                     g.DrawLine(p, fromPoint, endPoint);
-                    p.Dispose();
                 }
+                p.Dispose();
+                p2.Dispose();
+                p3.Dispose();
 
                 //redraw the "from" node on top of the line
                 fromNode.Draw(g);

@@ -13,6 +13,7 @@ namespace Boolean_Prototype
         /// </summary>
         public void MouseDown(Point e, DrawArea drawArea1, TempLine line, bool isPos) //creates a new line
         {
+            selectedNode = null; // a press on empty space starts no link
             foreach (BoolNode node in drawArea1.boolNodesList) // the first node is created
             {
                 if (node.isInside(new Point(e.X, e.Y)))
@@ -36,9 +37,9 @@ namespace Boolean_Prototype
         }
 
         /// <summary>
-        /// Links the source node to every node under the release point that does not already have
-        /// it as an input. Output and input are added as a pair so both ends agree, and state is
-        /// saved before each link so undo removes it.
+        /// Links the source node, if the press was on one, to every node under the release point
+        /// that does not already have it as an input. Output and input are added as a pair so both
+        /// ends agree, and state is saved before each link so undo removes it.
         /// </summary>
         public void MouseUp(Point e, DrawArea drawArea1, TempLine line) //finishes the line 
         {
@@ -46,7 +47,7 @@ namespace Boolean_Prototype
             {
                 // The inputExists check prevents a duplicate link from the same source to this
                 // node.
-                if (node.isInside(new Point(e.X, e.Y)) && !node.inputExists(selectedNode))
+                if (selectedNode != null && node.isInside(new Point(e.X, e.Y)) && !node.inputExists(selectedNode))
                 {
                     if(isPositive)
                     {

@@ -9,6 +9,7 @@ namespace Boolean_Prototype
         enum SelectionMode { None, NetSelection, Move, Size }
 
         BoolNode selectedNode;
+        Point grab; // where the press landed, measured from the node's corner
 
         /// <summary>
         /// Selects the node under the click, or the last one in list order if several overlap. A
@@ -24,6 +25,7 @@ namespace Boolean_Prototype
                     // Clears earlier selections so that only one node stays selected.
                     drawArea1.unselect();
                     selectedNode = node;
+                    grab = new Point(e.X - node.Rectangle.X, e.Y - node.Rectangle.Y);
                     drawArea1.Selected = node;
                     node.Selected = true;
                    
@@ -47,9 +49,9 @@ namespace Boolean_Prototype
             if (selectedNode != null) //if we have chosen the node we want to move it
             {
                 drawArea1.Cursor = Cursors.SizeAll;
-                // Offset by 25 so the cursor stays at the same point of the node while it is
-                // dragged.
-                selectedNode.setPosition(new Point(e.X - 25, e.Y - 25));
+                // Offset by the grab point so the cursor stays at the same point of the node while
+                // it is dragged.
+                selectedNode.setPosition(new Point(e.X - grab.X, e.Y - grab.Y));
  
                 drawArea1.Refresh();
             }

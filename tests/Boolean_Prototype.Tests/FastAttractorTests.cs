@@ -62,6 +62,7 @@ namespace Boolean_Prototype.Tests
             a.setFormula(new[] { "0", "0", "1", "0" });
 
             Assert.Equal(new[] { "000", "010", "011", "101" }, Rows(OpenTable(w)));
+            Assert.Equal("1", a.getCustomValue("10"));
         }
     }
 }

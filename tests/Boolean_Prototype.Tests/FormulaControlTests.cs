@@ -28,7 +28,14 @@ namespace Boolean_Prototype.Tests
             grid[1, 1].Value = "yes";
             Window.Field<Button>(control, "button1").PerformClick();
 
-            Assert.Equal(new[] { "x", "0" }, b.getFormula().Take(2));
+            Assert.Equal(new[] { "x", "0" }, b.getFormula());
+
+            // A second input doubles the table, and the saved rows still fill it.
+            BoolNode c = w.AddNode(150, 250);
+            w.Link("posLineToolStripButton", c, b);
+            OpenTable(b, out control);
+            Window.Field<Button>(control, "button1").PerformClick();
+            Assert.Equal(new[] { "x", "0", "1", "1" }, b.getFormula());
         }
 
         [Fact]

@@ -27,7 +27,7 @@ namespace Boolean_Prototype.Tests
             w.Click("pointerToolStripButton");
 
             w.Drag(new Point(137, 137), new Point(237, 187));
-            Assert.Equal(new Point(212, 162), node.Rectangle.Location);
+            Assert.Equal(new Point(200, 150), node.Rectangle.Location);
             Assert.Same(node, w.DrawArea.getSelected());
 
             w.Mouse("MouseDown", 500, 500);
@@ -64,6 +64,10 @@ namespace Boolean_Prototype.Tests
             w.Drag(b.getLocation(), new Point(600, 400));
             Assert.Equal(new[] { a }, b.getPosInputs());
             Assert.Empty(b.getPosOutputs());
+
+            // Nor does a drag from empty space, whatever node the last drag started on.
+            w.Drag(new Point(600, 400), b.getLocation());
+            Assert.Equal(new[] { a }, b.getPosInputs());
         }
 
         [Fact]
@@ -124,6 +128,10 @@ namespace Boolean_Prototype.Tests
             w.Click("deleteToolStripMenuItem");
             Assert.Equal(new[] { a }, w.DrawArea.getBNL());
             Assert.Empty(a.getPosOutputs());
+
+            // The delete is a new change, so nothing is left to redo.
+            w.Click("redoToolStripMenuItem");
+            Assert.Equal(new[] { a }, w.DrawArea.getBNL());
         }
 
         [Fact]

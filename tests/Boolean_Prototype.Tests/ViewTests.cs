@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Boolean_Prototype.Tests
@@ -35,6 +36,11 @@ namespace Boolean_Prototype.Tests
 
             Assert.Equal(new Point(40, 30), new Point(w.DrawArea.panX, w.DrawArea.panY));
             Assert.Equal(new Point(100, 100), node.Rectangle.Location);
+
+            // The node now shows at 140,130; its right-click menu opens at the click.
+            w.Mouse("MouseDown", 150, 140, MouseButtons.Right);
+            Assert.Same(node, w.DrawArea.getSelected());
+            Assert.Equal(w.DrawArea.PointToScreen(new Point(150, 140)), Window.Field<ContextMenuStrip>(w.DrawArea, "contextMenuStrip1").Location);
         }
     }
 }
