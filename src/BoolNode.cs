@@ -295,9 +295,9 @@ namespace Boolean_Prototype
             Console.WriteLine("given " + boolID);
             // The pattern is read as a binary number, the first character as the most significant
             // bit, as FormulaControl numbers its rows. For example, "1010" gives 8+2=10.
-            foreach (char posi in boolID.ToCharArray()) {
+            foreach (char posi in boolID) {
                 letter = letter * 2;
-                if (posi.ToString() == "1") {
+                if (posi == '1') {
                     letter = letter + 1;
                 }
             }
@@ -589,7 +589,6 @@ namespace Boolean_Prototype
             // Make it smooth!
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
-            Color color = this.color;
             Pen p = new Pen(color, 3);
 
             //selection of nodes - draw boxes
@@ -620,7 +619,7 @@ namespace Boolean_Prototype
             
             // The text is shifted left 2 px per character, up to 22 px, and only the first 9
             // characters are drawn.
-            int adjust = 2 * name.ToString().Length;
+            int adjust = 2 * name.Length;
 
             string tempString = name;
             if (name.Length > 9) {

@@ -114,11 +114,10 @@ namespace Boolean_Prototype
                 // so a following redo can return to it.
                 SaveRedo();
 
-                System.IO.Stream stream = new System.IO.MemoryStream();
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                // The new stream created above is discarded; the popped snapshot must be rewound
-                // to the start because serialization left its position at the end.
-                stream = (System.IO.Stream)undoStack.Pop();
+                // The popped snapshot must be rewound to the start because serialization left its
+                // position at the end.
+                System.IO.Stream stream = (System.IO.Stream)undoStack.Pop();
                 stream.Seek(0, System.IO.SeekOrigin.Begin);
                 // Replaces the list reference outright; setBNL points the selection at the new list.
                 setBNL((List<BoolNode>)bf.Deserialize(stream));
@@ -259,7 +258,7 @@ namespace Boolean_Prototype
             // Pan deltas are measured in diagram coordinates, which already include the current
             // pan, so the point is mapped again after panX and panY change.
             System.Drawing.Point z = BackTrackMouse(eM.Location);
-            if (eM.Button == MouseButtons.Left && (panning == true))
+            if (eM.Button == MouseButtons.Left && panning)
             {
                 // Only adjusts the pan when the pointer actually moved along that axis, then
                 // repaints without forcing a synchronous refresh.
@@ -416,7 +415,7 @@ namespace Boolean_Prototype
             // diagram coordinates, shown the same click in client coordinates.
             foreach (BoolNode bn in boolNodesList)
             {
-                if (bn.isInside(new Point(e.X, e.Y)))
+                if (bn.isInside(e))
                 {
                     unselect();
                     bn.Selected = true;

@@ -48,8 +48,7 @@ namespace Boolean_Prototype
         {
             fastGrid.Rows.Clear();
             fastGrid.Columns.Clear();
-            List<BoolNode> BNodesList = new List<BoolNode>();
-            BNodesList = drawArea1.getBNL();
+            List<BoolNode> BNodesList = drawArea1.getBNL();
             int index2 = 0;
             foreach (BoolNode node in BNodesList) //Creates the columns of the table.
             {
@@ -79,7 +78,7 @@ namespace Boolean_Prototype
                 Console.WriteLine("checking row " + target);
                 // c is the value node `index` holds in this state. A state is kept only if every
                 // node's computed next value equals c; the first mismatch rejects it.
-                foreach (char c in target.ToCharArray()) //Iterates character by character down the target string.
+                foreach (char c in target) //Iterates character by character down the target string.
                 {
                     string line = "";
                     // One entry per node for the node under test: 0 means an inhibiting input, 1
@@ -111,11 +110,11 @@ namespace Boolean_Prototype
                     // Score sums +1 for each active activating input and -1 for each active
                     // inhibiting input. A positive score gives "1", a negative one gives "0", and
                     // a tie keeps the current value c.
-                    foreach (char b in target.ToCharArray())
+                    foreach (char b in target)
                     {
                         if (BNodesList[index].getCustomValue(current_state) == "")
                         {
-                            if (target.ToCharArray()[my_index].ToString() == "1")
+                            if (target[my_index] == '1')
                             {
                                 if (FaN[my_index] == 0)
                                 {
@@ -130,7 +129,7 @@ namespace Boolean_Prototype
                             // order, and is the key passed to getCustomValue.
                             if (FaN[my_index] != 2)
                             {
-                                current_state = current_state + target.ToCharArray()[my_index].ToString();
+                                current_state = current_state + target[my_index].ToString();
                             }
                             my_index++;
                         }
@@ -183,7 +182,7 @@ namespace Boolean_Prototype
                     index = 0;
                     string[] toadd = new string[index2];
                     Console.WriteLine("found singleton at " + target);
-                    foreach (char c in target.ToCharArray())
+                    foreach (char c in target)
                     {
                         toadd[index] = c.ToString();
                         index++;

@@ -63,7 +63,7 @@ namespace Boolean_Prototype
 			for (int row = 0; row < formulaGrid.Rows.Count - 1; row++) {
 
 				// The output is always the last column, after every input column.
-				formulaBit = formulaGrid[((formulaGrid.Columns.Count - 1)), row].Value.ToString();
+				formulaBit = formulaGrid[formulaGrid.Columns.Count - 1, row].Value.ToString();
 
 				// Upper-case X is stored as lower case, so only "0", "1" and "x" are ever written.
 				if (formulaBit == "X") {
@@ -161,8 +161,8 @@ namespace Boolean_Prototype
 
 			
 				//foreach bit turn to strings and modify sum
-				foreach(char bit in binaryc.ToCharArray()) {
-					if (binaryc.ToCharArray()[q].ToString() == "1") {
+				foreach(char bit in binaryc) {
+					if (bit == '1') {
 						if (modifier[q] == 0) {
 							sum--;
 						}
@@ -170,7 +170,7 @@ namespace Boolean_Prototype
 							sum++;
 						}
 					}
-					bitstostrings[q] = binaryc.ToCharArray()[q].ToString();
+					bitstostrings[q] = bit.ToString();
 					q++;
 				}
 				// The default output comes from positive minus negative active inputs. With 101
@@ -195,7 +195,7 @@ namespace Boolean_Prototype
 				// end of the stored array keep the default.
 				if (currentNode.getFormula() != null) {
 					if (bitstostrings.Length > q && currentNode.getFormula().Length > w) {
-						bitstostrings[q] = (currentNode.getFormula()[w]);
+						bitstostrings[q] = currentNode.getFormula()[w];
 					}						
 				}
 

@@ -38,7 +38,7 @@ namespace Boolean_Prototype
 
 				if (editorService != null)
 				{
-					editorService.DropDownControl((FormulaControl)ctl);
+					editorService.DropDownControl(ctl);
 				}
 			}
 			// The value is returned as it came in, because the control writes straight to the

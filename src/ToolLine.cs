@@ -16,10 +16,10 @@ namespace Boolean_Prototype
             selectedNode = null; // a press on empty space starts no link
             foreach (BoolNode node in drawArea1.boolNodesList) // the first node is created
             {
-                if (node.isInside(new Point(e.X, e.Y)))
+                if (node.isInside(e))
                 {
                     selectedNode = node;
-                    line.startLine(new Point(e.X, e.Y), isPos, node);
+                    line.startLine(e, isPos, node);
                     isPositive = isPos;
                 }
             }
@@ -31,7 +31,7 @@ namespace Boolean_Prototype
         {
 
             // The end of the pending line follows the mouse until the button is released.
-            line.moveEnd(new Point(e.X, e.Y)); //the no has been released, so the end of the line moves with the mouse
+            line.moveEnd(e);
             drawArea1.Refresh();
 
         }
@@ -47,7 +47,7 @@ namespace Boolean_Prototype
             {
                 // The inputExists check prevents a duplicate link from the same source to this
                 // node.
-                if (selectedNode != null && node.isInside(new Point(e.X, e.Y)) && !node.inputExists(selectedNode))
+                if (selectedNode != null && node.isInside(e) && !node.inputExists(selectedNode))
                 {
                     if(isPositive)
                     {

@@ -20,7 +20,7 @@ namespace Boolean_Prototype
             bool isOutside = false; //checks if the click is empty space ti deselect all nodes/lines
             foreach (BoolNode node in drawArea1.boolNodesList) // selecting nodes
             {
-                if (node.isInside(new Point(e.X, e.Y))) //we choose the node that we clicked on
+                if (node.isInside(e)) //we choose the node that we clicked on
                 {
                     // Clears earlier selections so that only one node stays selected.
                     drawArea1.unselect();
