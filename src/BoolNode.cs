@@ -291,24 +291,24 @@ namespace Boolean_Prototype
                 return "";
             }
 
-            int letter = 0;
+            int row = 0;
             Console.WriteLine("given " + boolID);
             // The pattern is read as a binary number, the first character as the most significant
             // bit, as FormulaControl numbers its rows. For example, "1010" gives 8+2=10.
-            foreach (char posi in boolID) {
-                letter = letter * 2;
-                if (posi == '1') {
-                    letter = letter + 1;
+            foreach (char bit in boolID) {
+                row = row * 2;
+                if (bit == '1') {
+                    row = row + 1;
                 }
             }
 
-            Console.WriteLine("got " + letter.ToString());
+            Console.WriteLine("got " + row.ToString());
             foreach (string a in customFormula) {
                 Console.WriteLine(a);
             }
 
             // An index past the end of the array throws.
-            return customFormula.GetValue(letter).ToString();
+            return customFormula.GetValue(row).ToString();
 
         }
 

@@ -49,18 +49,18 @@ namespace Boolean_Prototype
             fastGrid.Rows.Clear();
             fastGrid.Columns.Clear();
             List<BoolNode> BNodesList = drawArea1.getBNL();
-            int index2 = 0;
+            int nodeCount = 0;
             foreach (BoolNode node in BNodesList) //Creates the columns of the table.
             {
                 fastGrid.Columns.Add(node.getName(), node.getName());
-                index2 = index2 + 1;
+                nodeCount = nodeCount + 1;
             }
 
             int correctI;
-            // Enumerates every state of index2 nodes, 2^index2 of them; with 3 nodes i runs 0..7.
+            // Enumerates all 2^nodeCount states of the nodes; with 3 nodes i runs 0..7.
             // The count doubles per node, and beyond about 31 nodes the int counter cannot cover
             // the range.
-            for (int i = 0; i <= Math.Pow(2, index2) - 1; i++) //Steps through all possible permutations.
+            for (int i = 0; i <= Math.Pow(2, nodeCount) - 1; i++) //Steps through all possible permutations.
             {
 
 
@@ -70,7 +70,7 @@ namespace Boolean_Prototype
 
                 // Pads so that character k of target is node k's value. For 3 nodes, i = 2 gives
                 // "10", padded to "010".
-                while (target.Length < index2) //Zero-pads the permutation until the target string is the same length as the number of columns.
+                while (target.Length < nodeCount) //Zero-pads the permutation until the target string is the same length as the number of columns.
                                                //This gives us our given state in its entirety. 
                 {
                     target = "0" + target;
@@ -84,24 +84,24 @@ namespace Boolean_Prototype
                     // One entry per node for the node under test: 0 means an inhibiting input, 1
                     // an activating input, 2 no link. The order follows BNodesList, so it lines up
                     // with the characters of target.
-                    int[] FaN = new int[index2];
-                    int indexjk = 0;
+                    int[] linkTypes = new int[nodeCount];
+                    int nodeIndex = 0;
                     foreach (BoolNode nodeX in BNodesList)
                     {
-                        FaN[indexjk] = 2;
+                        linkTypes[nodeIndex] = 2;
                         if (drawArea1.getBNL()[index].getNegInputs().Contains(nodeX))
                         {
-                            FaN[indexjk] = 0;
-                            indexjk++;
+                            linkTypes[nodeIndex] = 0;
+                            nodeIndex++;
                         }
                         else if (drawArea1.getBNL()[index].getPosInputs().Contains(nodeX))
                         {
-                            FaN[indexjk] = 1;
-                            indexjk++;
+                            linkTypes[nodeIndex] = 1;
+                            nodeIndex++;
                         }
                         else
                         {
-                            indexjk++;
+                            nodeIndex++;
                         }
                     }
                     int score = 0;
@@ -116,18 +116,18 @@ namespace Boolean_Prototype
                         {
                             if (target[my_index] == '1')
                             {
-                                if (FaN[my_index] == 0)
+                                if (linkTypes[my_index] == 0)
                                 {
                                     score--;
                                 }
-                                if (FaN[my_index] == 1)
+                                if (linkTypes[my_index] == 1)
                                 {
                                     score++;
                                 }
                             }
                             // current_state collects only the values of linked inputs, in list
                             // order, and is the key passed to getCustomValue.
-                            if (FaN[my_index] != 2)
+                            if (linkTypes[my_index] != 2)
                             {
                                 current_state = current_state + target[my_index].ToString();
                             }
@@ -154,7 +154,7 @@ namespace Boolean_Prototype
                         correctI = 0;
                         foreach (BoolNode input in BNodesList[index].getPosInputs().Concat(BNodesList[index].getNegInputs()))
                             correctI = correctI * 2 + (target[BNodesList.IndexOf(input)] - '0');
-                        Console.WriteLine("rows:" + Math.Pow(2, index2) + "columns " + index2 + "correctI: " + correctI);
+                        Console.WriteLine("rows:" + Math.Pow(2, nodeCount) + "columns " + nodeCount + "correctI: " + correctI);
                         Console.WriteLine("row_number number:" + i);
                         Console.WriteLine("formula:");
                         foreach (string formula1 in BNodesList[index].getFormula())
@@ -180,7 +180,7 @@ namespace Boolean_Prototype
                 if (found)
                 {
                     index = 0;
-                    string[] toadd = new string[index2];
+                    string[] toadd = new string[nodeCount];
                     Console.WriteLine("found singleton at " + target);
                     foreach (char c in target)
                     {

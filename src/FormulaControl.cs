@@ -12,10 +12,10 @@ namespace Boolean_Prototype
 		static DrawArea drawArea1;
 
 		//for designer
-		public FormulaControl(DrawArea drawAreaa1) {
+		public FormulaControl(DrawArea drawArea) {
 			// The field is static, so this assignment is seen by every instance, including ones
 			// built from a node.
-			drawArea1 = drawAreaa1;
+			drawArea1 = drawArea;
 		}
 
 		public FormulaControl(BoolNode currentNode)
@@ -106,25 +106,25 @@ namespace Boolean_Prototype
 			formulaGrid.Rows.Clear();
 			formulaGrid.Columns.Clear();
 
-			int numposColumns = 0;
+			int numInputColumns = 0;
 			foreach (BoolNode posi in currentNode.getPosInputs()) {
 				formulaGrid.Columns.Add(posi.getName() + " (+)", posi.getName() + " (+)");
-				numposColumns++;
+				numInputColumns++;
 			}
 
 			foreach (BoolNode negi in currentNode.getNegInputs()) {
 				formulaGrid.Columns.Add(negi.getName() + " (-)", negi.getName() + " (-)");
-				numposColumns++;
+				numInputColumns++;
 			}
 
 			// Two inputs give 4 rows and three give 8, because every on/off combination of the
 			// inputs gets a row.
-			int rows = (int)Math.Pow(2, numposColumns);
+			int rows = (int)Math.Pow(2, numInputColumns);
 
-			Console.WriteLine("will produce " + rows.ToString() + "rows and " + numposColumns.ToString() + " columns");
+			Console.WriteLine("will produce " + rows.ToString() + "rows and " + numInputColumns.ToString() + " columns");
 			// Holds one sign per input column, 1 for a positive input and 0 for a negative one, in
 			// the same order as the columns.
-			int[] modifier = new int[numposColumns];
+			int[] modifier = new int[numInputColumns];
 
 			int a = 0;
 			foreach (BoolNode posi in currentNode.getPosInputs()) {
@@ -149,7 +149,7 @@ namespace Boolean_Prototype
 				// Row w lists the bits of w with the first input column as the most significant
 				// bit. With 3 inputs, row 5 reads 1 0 1.
 				string binaryc = decToBinary(w);
-				while (binaryc.Length < numposColumns) {
+				while (binaryc.Length < numInputColumns) {
 					binaryc = "0" + binaryc;
 				}
 
@@ -219,7 +219,7 @@ namespace Boolean_Prototype
 			this.ClientSize = new Size(formulaGrid.ClientSize.Width, formulaGrid.ClientSize.Height + 30);
 
 			//if no columns
-			if (numposColumns == 0) {
+			if (numInputColumns == 0) {
 				button1.Visible = false;
 				formulaGrid.Visible = false;
 				noinputLabel.Visible = true;

@@ -17,7 +17,7 @@ namespace Boolean_Prototype
         /// </summary>
         public void MouseDown(Point e, DrawArea drawArea1)
         {
-            bool isOutside = false; //checks if the click is empty space ti deselect all nodes/lines
+            bool isOnNode = false; //stays false if the click is on empty space, to deselect all nodes/lines
             foreach (BoolNode node in drawArea1.boolNodesList) // selecting nodes
             {
                 if (node.isInside(e)) //we choose the node that we clicked on
@@ -29,12 +29,12 @@ namespace Boolean_Prototype
                     drawArea1.Selected = node;
                     node.Selected = true;
                    
-                    isOutside = true;
+                    isOnNode = true;
                 }
 
             }
 
-            if (!isOutside)
+            if (!isOnNode)
             {
                 drawArea1.unselect();
             }
