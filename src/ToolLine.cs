@@ -49,15 +49,14 @@ namespace Boolean_Prototype
                 // node.
                 if (selectedNode != null && node.isInside(e) && !node.inputExists(selectedNode))
                 {
+                    drawArea1.SaveState();
                     if(isPositive)
                     {
-                        drawArea1.SaveState();
                         selectedNode.AddPosOutput(node);
                         node.AddPosInput(selectedNode);
                     }
                     else 
                     {
-                        drawArea1.SaveState();
                         selectedNode.AddNegOutput(node);
                         node.AddNegInput(selectedNode);
                     }
